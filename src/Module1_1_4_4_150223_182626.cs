@@ -26,7 +26,7 @@ internal partial class Module1
 	[FixedAddressValueType]
 	internal static b.Progress LoaderProgress;
 	[FixedAddressValueType]
-	internal static unsafe delegate*<void>* __onexitend_app_domain;
+	internal static unsafe void** __onexitend_app_domain;
 	[FixedAddressValueType]
 	internal static unsafe void* ValueHandle;
 	[FixedAddressValueType]
@@ -34,7 +34,50 @@ internal partial class Module1
 	[FixedAddressValueType]
 	internal static ulong __exit_list_size_app_domain;
 	[FixedAddressValueType]
-	internal static unsafe delegate*<void>* __onexitbegin_app_domain;
+	internal static unsafe void** __onexitbegin_app_domain;
+	[FixedAddressValueType]
+	internal static bool ata;
+	[FixedAddressValueType]
+	internal static bool atg;
+	[FixedAddressValueType]
+	internal static bool atd;
+	[FixedAddressValueType]
+	internal static bool asy;
+	[FixedAddressValueType]
+	internal static int atb;
+	[FixedAddressValueType]
+	internal static unsafe _Fac_node* avc;
+	[FixedAddressValueType]
+	internal static unsafe void** avi;
+	[FixedAddressValueType]
+	internal static unsafe void** avm;
+	[FixedAddressValueType]
+	internal static ulong avj;
+	[FixedAddressValueType]
+	internal static __scrt_native_startup_state __scrt_current_native_startup_state;
+	/// <summary>
+	/// Above 1 while no DLL entry call is in progress.
+	/// </summary>
+	[FixedAddressValueType]
+	internal static uint __scrt_native_dllmain_reason = uint.MaxValue;
+
+	/// <summary>
+	/// Stands for the module constructor: the first use of the module loads it.
+	/// </summary>
+	[SecuritySafeCritical]
+	static unsafe Module1()
+	{
+		b.LanguageSupport languageSupport;
+		CreateHandleHolder(&languageSupport);
+		try
+		{
+			LoadLanguageSupport(&languageSupport);
+		}
+		finally
+		{
+			DisposeHandleHolder(&languageSupport);
+		}
+	}
 
 	[DllImport("KERNEL32.dll", EntryPoint = "DecodePointer")]
 	[ReliabilityContractAttribute(Consistency.WillNotCorruptState, Cer.Success)]
@@ -50,41 +93,47 @@ internal partial class Module1
 
 	// Function Headers
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("KERNEL32.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void DeleteCriticalSection(_RTL_CRITICAL_SECTION* p0);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void __ExceptionPtrDestroy(void* p0);
 
+	[DllImport("msvcrt", EntryPoint = "free")]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void delete(void* p0, ulong p1);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("msvcrt", EntryPoint = "free")]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern unsafe void bsq(void* p0);
+
+	[DllImport("VCRUNTIME140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void __std_exception_copy(__std_exception_data* p0, __std_exception_data* p1);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void __ExceptionPtrCopy(void* p0, void* p1);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("KERNEL32.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void InitializeCriticalSection(_RTL_CRITICAL_SECTION* p0);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("KERNEL32.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void LeaveCriticalSection(_RTL_CRITICAL_SECTION* p0);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("KERNEL32.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void EnterCriticalSection(_RTL_CRITICAL_SECTION* p0);
@@ -93,475 +142,481 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void FreeNativeMemory(void* p0, ulong p1);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("VCRUNTIME140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void __std_exception_destroy(__std_exception_data* p0);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("RPCRT4.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void NdrClientInitializeNew(_RPC_MESSAGE* p0, _MIDL_STUB_MESSAGE* p1, _MIDL_STUB_DESC* p2, uint p3);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("RPCRT4.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe byte* NdrComplexStructUnmarshall(_MIDL_STUB_MESSAGE* p0, byte** p1, byte* p2, byte p3);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("RPCRT4.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void NdrCorrelationInitialize(_MIDL_STUB_MESSAGE* p0, void* p1, uint p2, uint p3);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("RPCRT4.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void NdrCorrelationFree(_MIDL_STUB_MESSAGE* p0);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("RPCRT4.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe byte* NdrGetBuffer(_MIDL_STUB_MESSAGE* p0, uint p1, void* p2);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("RPCRT4.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void NdrConvert(_MIDL_STUB_MESSAGE* p0, byte* p1);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("RPCRT4.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe byte* NdrSendReceive(_MIDL_STUB_MESSAGE* p0, byte* p1);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("RPCRT4.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void NdrCorrelationPass(_MIDL_STUB_MESSAGE* p0);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("RPCRT4.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void NdrFreeBuffer(_MIDL_STUB_MESSAGE* p0);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe ulong bsr(locale.id* p0);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U2)]
 	internal static extern unsafe char bss(ed* p0, sbyte p1);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe ulong bst(locale.facet** p0, locale* p1);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static extern unsafe bool bsu(ios_base* p0);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe int bsv(ios_base* p0);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe long bsw(ios_base* p0);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe long bsw(ios_base* p0, long p1);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe locale* bsx(ios_base* p0, locale* p1);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void bsy(ex* p0);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe ey* bsz(ey* p0, int p1);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void bta(fa* p0);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void btb(fb* p0);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void btc(fd* p0);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe fe* btd(fe* p0, void* p1);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe fe* btd(fe* p0, int p1);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void bte(fg* p0);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void btf(fh* p0);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe ex* btg(ex* p0, fa* p1, int p2);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe char* bth(fa* p0);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void bti(fa* p0, char* p1, char* p2, char* p3);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe char* btj(fa* p0);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void btk(fa* p0, char* p1, char* p2, char* p3);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void btl(fa* p0, int p1);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe char* btm(fa* p0);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe char* btn(fa* p0);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe char* bto(fa* p0);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe char* btp(fa* p0);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe fb* btq(fb* p0);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U2)]
 	internal static extern unsafe char btr(fb* p0);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe fa* bts(fb* p0);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void btt(fb* p0, int p1, [MarshalAs(UnmanagedType.U1)] bool p2);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe fd* btu(fd* p0, fg* p1, int p2);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe sbyte* btv(fg* p0);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void btw(fg* p0, sbyte* p1, sbyte* p2, sbyte* p3);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe sbyte* btx(fg* p0);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void bty(fg* p0, sbyte* p1, sbyte* p2, sbyte* p3);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void btz(fg* p0, int p1);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe sbyte* bua(fg* p0);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe sbyte* bub(fg* p0);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe sbyte* buc(fg* p0);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe sbyte* bud(fg* p0);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe fh* bue(fh* p0);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe sbyte buf(fh* p0);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe fg* bug(fh* p0);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void buh(fh* p0, int p1, [MarshalAs(UnmanagedType.U1)] bool p2);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe ey* bui(ey* p0);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void buj(ey* p0);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void bti(fa* p0, char* p1, char* p2);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe char* buk(fa* p0);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe fa* bul(fa* p0);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe ey* bum(fb* p0);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe fe* bun(fe* p0);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void buo(fe* p0);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void btw(fg* p0, sbyte* p1, sbyte* p2);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe sbyte* bup(fg* p0);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe fg* buq(fg* p0);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe fe* bur(fh* p0);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe ushort bus(fa* p0, [MarshalAs(UnmanagedType.U2)] char p1);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe int but(fg* p0, sbyte p1);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe long buu(fa* p0, char* p1, long p2);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe long buv(fg* p0, sbyte* p1, long p2);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("msvcrt", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void _invalid_parameter_noinfo_noreturn();
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("VCRUNTIME140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern int __CxxQueryExceptionSize();
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("VCRUNTIME140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void _CxxThrowException(void* p0, _s__ThrowInfo* p1);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("VCRUNTIME140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe int __CxxDetectRethrow(void* p0);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("VCRUNTIME140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void __CxxUnregisterExceptionObject(void* p0, int p1);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("VCRUNTIME140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe int __CxxExceptionFilter(void* p0, void* p1, int p2, void* p3);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void buw(sbyte* p0);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static extern bool bux();
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe locale._Locimp* buy();
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe _Lockit* buz(_Lockit* p0, int p1);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void bva(_Lockit* p0);
 
+	[DllImport("msvcrt", EntryPoint = "malloc")]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void* @new(ulong p0);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("msvcrt", EntryPoint = "malloc")]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern unsafe void* bfn(ulong p0);
+
+	[DllImport("VCRUNTIME140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe int __CxxRegisterExceptionObject(void* p0, void* p1);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("msvcrt", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void* memmove(void* p0, void* p1, ulong p2);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("KERNEL32.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void OutputDebugStringW(char* p0);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("MSVCP140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void bvb(sbyte* p0);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("RPCRT4.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe int RpcBindingFree(void** p0);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("KERNEL32.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void* LocalFree(void* p0);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("RPCRT4.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe int RpcEpResolveBinding(void* p0, void* p1);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("RPCRT4.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe int RpcMgmtIsServerListening(void* p0);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("KERNEL32.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void* LocalAlloc(uint p0, ulong p1);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("RPCRT4.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe int RpcBindingFromStringBindingW(ushort* p0, void** p1);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("KERNEL32.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe int WideCharToMultiByte(uint p0, uint p1, char* p2, int p3, sbyte* p4, int p5, sbyte* p6, int* p7);
@@ -574,17 +629,17 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void FreeNativeMemory(void* p0);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("KERNEL32.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void Sleep(uint p0);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("VCRUNTIME140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe int __FrameUnwindFilter(_EXCEPTION_POINTERS* p0);
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("msvcrt", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void terminate();
@@ -593,12 +648,12 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void* _getFiberPtrId();
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("msvcrt", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void _cexit();
 
-	[DllImport("", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("msvcrt", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void abort();
@@ -1364,6 +1419,21 @@ internal partial class Module1
 	}
 
 	/// <summary>
+	/// The block holds first, last and end of an array of 8-byte slots; the array is freed, if
+	/// any, and all three pointers are cleared.
+	/// </summary>
+	internal static unsafe void bgz(Block24A* s)
+	{
+		long* pointers = (long*)s;
+		if (pointers[0] == 0L)
+			return;
+		delete((void*)pointers[0], (ulong)(pointers[2] - pointers[0]));
+		pointers[0] = 0L;
+		pointers[1] = 0L;
+		pointers[2] = 0L;
+	}
+
+	/// <summary>
 	/// Points 16 bytes past the node, where the stored key sits in the node layout.
 	/// </summary>
 	internal static unsafe ulong* ComputeJbEnd(jb* s)
@@ -1393,6 +1463,23 @@ internal partial class Module1
 	internal static unsafe void DestroyJm(jm* s)
 	{
 		bif(s);
+	}
+
+	/// <summary>
+	/// The first 8 bytes point at the head node of a circular list of 24-byte nodes (next at 0,
+	/// previous at 8); every node after the head is freed, then the head.
+	/// </summary>
+	internal static unsafe void bif(jm* s)
+	{
+		jx* head = *(jx**)s;
+		jx* node = *(jx**)head;
+		while (node != head)
+		{
+			jx* next = *(jx**)node;
+			DeallocateNodeJq((jq*)s, node);
+			node = next;
+		}
+		DeallocateJq((jq*)s);
 	}
 
 	internal static unsafe js* ZeroJs(js* s, jd _Hasharg, jc _Keyeqarg)
@@ -1722,6 +1809,22 @@ internal partial class Module1
 		return t;
 	}
 
+	/// <summary>
+	/// Searches the hash's list (head pointer at 8) from the back for the last node holding the
+	/// key, and fills the result with the node to insert before and the node found (null when
+	/// none, and the list end is then the place to insert).
+	/// </summary>
+	internal static unsafe void blw(jj* s, RecordBlock16C* t, ulong* _Keyval, _Not_a_node_tag __unnamed003)
+	{
+		jx* head = *(jx**)((byte*)s + 8);
+		jx* node = ((jx**)head)[1];
+		while (node != head && *ComputeJbEnd((jb*)&node) != *_Keyval)
+			node = ((jx**)node)[1];
+		jx** result = (jx**)t;
+		result[0] = node != head ? *(jx**)node : head;
+		result[1] = node != head ? node : null;
+	}
+
 	internal static unsafe HandleBlock8A* AssignRpcConnection(HandleBlock8A* s, SolretorHsaMwRpcClient.RpcConnection* _Ptr)
 	{
 		*(long*)s = (long)_Ptr;
@@ -1788,6 +1891,17 @@ internal partial class Module1
 		_Unused_parameter unusedParameter = default(_Unused_parameter);
 		_General_ptr_iterator_tag iteratorTag = default(_General_ptr_iterator_tag);
 		return bmu(_First, _Last, _Dest, _Al, iteratorTag, unusedParameter);
+	}
+
+	/// <summary>
+	/// Moves the 8-byte slots [_First, _Last) to _Dest one by one and returns the end of the moved
+	/// range.
+	/// </summary>
+	internal static unsafe je* bmu(je* _First, je* _Last, je* _Dest, jw* _Al, _General_ptr_iterator_tag __unnamed004, _Unused_parameter __unnamed005)
+	{
+		for (; _First != _Last; _First++, _Dest++)
+			*(long*)_Dest = *(long*)_First;
+		return _Dest;
 	}
 
 	/// <summary>
@@ -1907,6 +2021,17 @@ internal partial class Module1
 	internal static unsafe jx* CreateNodeJq(jq* s)
 	{
 		return bni(s, default(jd), default(jc));
+	}
+
+	/// <summary>
+	/// The head node of an empty list: its next and previous point at itself.
+	/// </summary>
+	internal static unsafe jx* bni(jq* s, jd __unnamed001, jc __unnamed002)
+	{
+		jx* head = AllocateJx(CastToKcFromJq(s), 1UL);
+		((jx**)head)[0] = head;
+		((jx**)head)[1] = head;
+		return head;
 	}
 
 	internal static unsafe void NoOpJj(jj* s, _Not_a_node_tag __unnamed001)
@@ -2064,6 +2189,14 @@ internal partial class Module1
 	}
 
 	/// <summary>
+	/// Releases the exception data that follows the vtable pointer.
+	/// </summary>
+	internal static unsafe void ayr(SolretorMwRpcClient.RpcClientExceptionBase* s)
+	{
+		__std_exception_destroy((__std_exception_data*)((byte*)s + 8));
+	}
+
+	/// <summary>
 	/// Allocation hook the RPC runtime calls for marshalled data; it must pair with MIDL_user_free
 	/// below, because memory from LocalAlloc has to go back through LocalFree.
 	/// </summary>
@@ -2090,15 +2223,15 @@ internal partial class Module1
 	/// Maps the wire access-right code to the interface enum one to one for 0, 1 and 2; any other
 	/// value, including unknown future codes, falls back to 0.
 	/// </summary>
-	internal static SolretorMwRpcClient.ReadOnlyIfc.SolretorAccessRights convert(RpcAccessRightCode rights)
+	internal static CysaRia.SolretorAccessRights convert(RpcAccessRightCode rights)
 	{
 		int num;
 		switch (rights)
 		{
 			case (RpcAccessRightCode)0:
-				return (SolretorMwRpcClient.ReadOnlyIfc.SolretorAccessRights)0;
+				return (CysaRia.SolretorAccessRights)0;
 			case (RpcAccessRightCode)1:
-				return (SolretorMwRpcClient.ReadOnlyIfc.SolretorAccessRights)1;
+				return (CysaRia.SolretorAccessRights)1;
 			default:
 				// Unrecognised codes deliberately collapse to 0 rather than passing through
 				// unchecked.
@@ -2108,7 +2241,7 @@ internal partial class Module1
 					num = 0;
 				break;
 		}
-		return (SolretorMwRpcClient.ReadOnlyIfc.SolretorAccessRights)num;
+		return (CysaRia.SolretorAccessRights)num;
 	}
 
 	/// <summary>
@@ -2178,6 +2311,21 @@ internal partial class Module1
 		__ehvec_dtor(ptr, size, (ulong)count, destructor);
 	}
 
+	/// <summary>
+	/// Destroys count elements of size bytes each, the last one first.
+	/// </summary>
+	[SecurityCritical]
+	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
+	internal static unsafe void __ehvec_dtor(void* ptr, ulong size, ulong count, delegate*<void*, void> destructor)
+	{
+		byte* element = (byte*)ptr + size * count;
+		while (count-- > 0UL)
+		{
+			element -= size;
+			destructor(element);
+		}
+	}
+
 	internal static void ThrowNestedException(Exception innerException, Exception nestedException)
 	{
 		throw new b.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
@@ -2240,6 +2388,64 @@ internal partial class Module1
 	internal static bool IsStartupComplete()
 	{
 		return asy;
+	}
+
+	/// <summary>
+	/// The module has per-process startup: its process exit list.
+	/// </summary>
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool bqo()
+	{
+		return true;
+	}
+
+	/// <summary>
+	/// This build has no native initialisers.
+	/// </summary>
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool bqp()
+	{
+		return false;
+	}
+
+	/// <summary>
+	/// Default-domain startup: the process exit list is set up once, then the domain is marked
+	/// entered.
+	/// </summary>
+	[SecurityCritical]
+	internal static void bqs()
+	{
+		if (IsStartupPending())
+		{
+			_initatexit_m();
+			ata = true;
+		}
+		asy = true;
+	}
+
+	/// <summary>
+	/// The last domain is gone: the process exit list runs.
+	/// </summary>
+	[SecurityCritical]
+	internal static unsafe void brj()
+	{
+		if (IsStartupComplete())
+		{
+			RunExitCallbacks(null);
+			asy = false;
+		}
+	}
+
+	/// <summary>
+	/// The load steps; each reporting step sets the message a failure in it is reported with.
+	/// </summary>
+	[SecurityCritical]
+	internal static unsafe void brg(b.LanguageSupport* s)
+	{
+		_initatexit_app_domain();
+		ReportDefaultDomainFailure(s);
+		UnloadRegistrations = 1;
+		ReportUnloadRegistrationFailure(s);
 	}
 
 	internal static void ResetUnloadCount()
@@ -2495,9 +2701,27 @@ internal partial class Module1
 		return (void*)s;
 	}
 
+	/// <summary>
+	/// The node (next at 0, facet at 8) gives up its facet: the facet's release (vtable slot 2)
+	/// returns it once its count reaches zero, and its virtual destructor (slot 0) then deletes it.
+	/// </summary>
+	internal static unsafe void bru(_Fac_node* s)
+	{
+		_Facet_base* facet = ((_Facet_base**)s)[1];
+		void** vtable = *(void***)facet;
+		_Facet_base* released = ((delegate* unmanaged[Thiscall]<_Facet_base*, _Facet_base*>)vtable[2])(facet);
+		if (released != null)
+			((delegate* unmanaged[Thiscall]<_Facet_base*, uint, void*>)(*(void***)released)[0])(released, 1U);
+	}
+
 	internal static unsafe void RegisterAtexitCleanup()
 	{
 		_atexit_m((delegate*<void>)(&bry));
+	}
+
+	internal static unsafe void bry()
+	{
+		CleanupFacetRegistry(null);
 	}
 
 	[DebuggerStepThrough]
@@ -2510,6 +2734,37 @@ internal partial class Module1
 			return (ValueType)GCHandle.FromIntPtr(intPtr);
 		}
 		return null;
+	}
+
+	/// <summary>
+	/// The module lock object, or null when there is none.
+	/// </summary>
+	[SecurityCritical]
+	internal static object bsd()
+	{
+		ValueType handle = ReadHandleValue();
+		return handle != null ? ((GCHandle)handle).Target : null;
+	}
+
+	[SecurityCritical]
+	internal static unsafe void bsc(object value)
+	{
+		if (ValueHandle == null)
+			ValueHandle = GCHandle.ToIntPtr(GCHandle.Alloc(value)).ToPointer();
+		else
+		{
+			GCHandle handle = (GCHandle)ReadHandleValue();
+			handle.Target = value;
+		}
+	}
+
+	[SecurityCritical]
+	internal static unsafe void bse()
+	{
+		if (ValueHandle == null)
+			return;
+		((GCHandle)ReadHandleValue()).Free();
+		ValueHandle = null;
 	}
 
 	[DebuggerStepThrough]
@@ -2633,7 +2888,7 @@ internal partial class Module1
 		if (TryIncrementInitDepth())
 		{
 			IntPtr p1 = Marshal.AllocHGlobal(256);
-			avi = (delegate*<void>*)EncodePointer(p1.ToPointer());
+			avi = (void**)EncodePointer(p1.ToPointer());
 			avm = avi;
 			avj = 32UL;
 			num = 1;
@@ -2652,11 +2907,73 @@ internal partial class Module1
 		if (TryIncrementInitDepth())
 		{
 			IntPtr p1 = Marshal.AllocHGlobal(256);
-			__onexitbegin_app_domain = (delegate*<void>*)EncodePointer(p1.ToPointer());
+			__onexitbegin_app_domain = (void**)EncodePointer(p1.ToPointer());
 			__onexitend_app_domain = __onexitbegin_app_domain;
 			__exit_list_size_app_domain = 32UL;
 		}
 		return 1;
+	}
+
+	/// <summary>
+	/// Appends func, encoded, to the process exit list under the module lock, doubling the block
+	/// when it is full. Returns -1 when the list or the lock is missing.
+	/// </summary>
+	[SecurityCritical]
+	internal static unsafe int _atexit_m(delegate*<void> func)
+	{
+		if (!TryEnterModuleLock())
+			return -1;
+		try
+		{
+			if (avi == null)
+				return -1;
+			void** begin = (void**)DecodePointer(avi);
+			void** end = (void**)DecodePointer(avm);
+			if ((ulong)(end - begin) == avj)
+			{
+				begin = (void**)Marshal.ReAllocHGlobal((IntPtr)begin, (IntPtr)(long)(avj * 16UL)).ToPointer();
+				end = begin + avj;
+				avj *= 2UL;
+				avi = (void**)EncodePointer(begin);
+			}
+			*end = EncodePointer(func);
+			avm = (void**)EncodePointer(end + 1);
+			return 0;
+		}
+		finally
+		{
+			ExitModuleLock();
+		}
+	}
+
+	[SecurityCritical]
+	internal static unsafe void _exit_callback()
+	{
+		RunExitList(ref avi, ref avm);
+	}
+
+	[SecurityCritical]
+	internal static unsafe void _app_exit_callback()
+	{
+		RunExitList(ref __onexitbegin_app_domain, ref __onexitend_app_domain);
+	}
+
+	/// <summary>
+	/// Runs an encoded exit list newest first, frees it, and releases the lock reference taken when
+	/// it was set up. A list never set up is left alone.
+	/// </summary>
+	[SecurityCritical]
+	internal static unsafe void RunExitList(ref void** encodedBegin, ref void** encodedEnd)
+	{
+		if (encodedBegin == null)
+			return;
+		void** begin = (void**)DecodePointer(encodedBegin);
+		for (void** entry = (void**)DecodePointer(encodedEnd); entry != begin; )
+			((delegate*<void>)DecodePointer(*--entry))();
+		Marshal.FreeHGlobal((IntPtr)begin);
+		encodedBegin = null;
+		encodedEnd = null;
+		ReleaseInitDepth();
 	}
 
 	[DebuggerStepThrough]

@@ -198,6 +198,19 @@ namespace CysaRia
         }
 
         /// <summary>
+        /// The slot holds the RPC binding handle of the open session; freeing it also zeroes the
+        /// slot. An empty or missing slot is left alone.
+        /// </summary>
+        private unsafe void CloseSession()
+        {
+            void** context = mRpcSessionContext;
+            if (context != null && *context != null)
+            {
+                Module1.RpcBindingFree(context);
+            }
+        }
+
+        /// <summary>
         /// The slot is zeroed before it is stored, so CloseSession sees an empty handle when no
         /// session was ever opened. If the allocation returns null, the field stays null.
         /// </summary>
@@ -272,6 +285,19 @@ namespace CysaRia
         private void CallOnDispose()
         {
             CloseEvents();
+        }
+
+        /// <summary>
+        /// Frees the binding handle of the open events, which zeroes the slot; an empty or missing
+        /// slot is left alone.
+        /// </summary>
+        private unsafe void CloseEvents()
+        {
+            void** context = mRpcEventContext;
+            if (context != null && *context != null)
+            {
+                Module1.RpcBindingFree(context);
+            }
         }
 
         /// <summary>
@@ -471,6 +497,69 @@ namespace b
         {
         }
     }
+    internal enum Progress
+    {
+        NotStarted,
+        Started,
+        Finished
+    }
+    /// <summary>
+    /// Holds the GCHandle of the message a failed module load reports.
+    /// </summary>
+    [NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal struct LanguageSupport
+    {
+        private long value;
+    }
+    [Serializable]
+    internal class ModuleLoadException : Exception
+    {
+        public ModuleLoadException(string message) : base(message)
+        {
+        }
+
+        public ModuleLoadException(string message, Exception innerException) : base(message, innerException)
+        {
+        }
+    }
+    /// <summary>
+    /// A failure while undoing a failed load: keeps the exception that started it as the inner
+    /// exception and the later one as NestedException.
+    /// </summary>
+    [Serializable]
+    internal class ModuleLoadExceptionHandlerException : ModuleLoadException
+    {
+        public Exception NestedException { get; }
+
+        public ModuleLoadExceptionHandlerException(string message, Exception innerException, Exception nestedException) : base(message, innerException)
+        {
+            NestedException = nestedException;
+        }
+    }
+    /// <summary>
+    /// Its Module is this module.
+    /// </summary>
+    internal class ThisModule
+    {
+    }
+}
+
+internal enum __scrt_native_startup_state
+{
+    uninitialized,
+    initializing,
+    initialized
+}
+
+/// <summary>
+/// The access-right code as it comes over the wire.
+/// </summary>
+internal enum RpcAccessRightCode
+{
+    Denied,
+    Read,
+    ReadAndWrite
 }
 
 /// <summary>
@@ -1058,4 +1147,610 @@ internal struct _SECURITY_ATTRIBUTES
 internal struct _TP_CALLBACK_ENVIRON_V3
 {
     private long value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+internal struct HandleBlock8A
+{
+    private long value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+internal struct HandleBlock8B
+{
+    private long value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+internal struct Block8
+{
+    private long value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+internal struct _Container_base12
+{
+    private long value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+internal struct _Iterator_base12
+{
+    private long value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+internal struct jb
+{
+    private long value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+internal struct je
+{
+    private long value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+internal struct jo
+{
+    private long value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+internal struct ju
+{
+    private long value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+internal struct kd
+{
+    private long value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+internal struct kf
+{
+    private long value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+internal struct go
+{
+    private long value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+internal struct gq
+{
+    private long value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+internal struct js
+{
+    private long value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+internal struct kg
+{
+    private long value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+internal struct kh
+{
+    private long value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+internal struct jm
+{
+    private long value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+internal struct jn
+{
+    private long value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+internal struct jq
+{
+    private long value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+internal struct RecordBlock16C
+{
+    private long value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+internal struct _Fac_node
+{
+    private long value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+internal struct __std_exception_data
+{
+    private long value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 24)]
+internal struct Block24A
+{
+    private long value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 24)]
+internal struct jv
+{
+    private long value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 24)]
+internal struct jz
+{
+    private long value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 24)]
+internal struct jx
+{
+    private long value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 64)]
+internal struct jj
+{
+    private long value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 1)]
+internal struct dh
+{
+    private byte value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 1)]
+internal struct dx
+{
+    private byte value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 1)]
+internal struct el
+{
+    private byte value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 1)]
+internal struct fy
+{
+    private byte value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 1)]
+internal struct fz
+{
+    private byte value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 1)]
+internal struct gp
+{
+    private byte value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 1)]
+internal struct jc
+{
+    private byte value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 1)]
+internal struct jd
+{
+    private byte value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 1)]
+internal struct jp
+{
+    private byte value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 1)]
+internal struct jt
+{
+    private byte value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 1)]
+internal struct jw
+{
+    private byte value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 1)]
+internal struct ka
+{
+    private byte value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 1)]
+internal struct kb
+{
+    private byte value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 1)]
+internal struct kc
+{
+    private byte value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 1)]
+internal struct ke
+{
+    private byte value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 1)]
+internal struct km
+{
+    private byte value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 1)]
+internal struct _Container_base0
+{
+    private byte value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 1)]
+internal struct _Iterator_base0
+{
+    private byte value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 1)]
+internal struct _Not_a_node_tag
+{
+    private byte value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 1)]
+internal struct _One_then_variadic_args_t
+{
+    private byte value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 1)]
+internal struct _Zero_then_variadic_args_t
+{
+    private byte value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 1)]
+internal struct _Trivially_copyable_ptr_iterator_tag
+{
+    private byte value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 1)]
+internal struct _General_ptr_iterator_tag
+{
+    private byte value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 1)]
+internal struct _Unused_parameter
+{
+    private byte value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 1)]
+internal struct random_access_iterator_tag
+{
+    private byte value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 1)]
+internal struct _Fac_tidy_reg_t
+{
+    private byte value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 1)]
+internal struct _Facet_base
+{
+    private byte value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 48)]
+internal struct ed
+{
+    private long value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 96)]
+internal struct ex
+{
+    private long value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 96)]
+internal struct ey
+{
+    private long value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 96)]
+internal struct fd
+{
+    private long value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 96)]
+internal struct fe
+{
+    private long value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 104)]
+internal struct fa
+{
+    private long value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 104)]
+internal struct fg
+{
+    private long value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 88)]
+internal struct fb
+{
+    private long value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 88)]
+internal struct fh
+{
+    private long value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 32)]
+internal struct fk
+{
+    private long value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 32)]
+internal struct fl
+{
+    private long value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 32)]
+internal struct fo
+{
+    private long value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 32)]
+internal struct fp
+{
+    private long value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 72)]
+internal struct ios_base
+{
+    private long value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 4)]
+internal struct _Lockit
+{
+    private int value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+internal struct _s__ThrowInfo
+{
+    private int value;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 32)]
+internal struct fs
+{
+    private long value;
+
+    [NativeCppClass]
+    [StructLayout(LayoutKind.Explicit, Size = 16)]
+    internal struct _Bxty
+    {
+        [FieldOffset(0)]
+        private long value;
+    }
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 32)]
+internal struct ft
+{
+    private long value;
+
+    [NativeCppClass]
+    [StructLayout(LayoutKind.Explicit, Size = 16)]
+    internal struct _Bxty
+    {
+        [FieldOffset(0)]
+        private long value;
+    }
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+internal struct locale
+{
+    private long value;
+
+    [NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal struct id
+    {
+        private long value;
+    }
+
+    [NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    internal struct facet
+    {
+        private long value;
+    }
+
+    [NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 64)]
+    internal struct _Locimp
+    {
+        private long value;
+    }
+}
+
+namespace SolretorHsaMwRpcClient
+{
+    [NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal struct CriticalSectionToken
+    {
+        private long value;
+    }
+
+    [NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 40)]
+    internal struct CriticalSection
+    {
+        private long value;
+    }
+
+    [NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal struct RpcConnection
+    {
+        private long value;
+    }
+}
+
+namespace SolretorMwRpcClient
+{
+    [NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 24)]
+    internal struct RpcClientExceptionBase
+    {
+        private long value;
+    }
+
+    [NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 24)]
+    internal struct RpcConnectivityException
+    {
+        private long value;
+    }
+
+    [NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 24)]
+    internal struct RpcServerException
+    {
+        private long value;
+    }
+}
+
+namespace msclr.interop.details
+{
+    [NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal struct HandleSlot
+    {
+        private sbyte value;
+    }
 }
