@@ -2418,6 +2418,7 @@ internal partial class Module1
 		if (IsStartupPending())
 		{
 			_initatexit_m();
+			RegisterAtexitCleanup();
 			ata = true;
 		}
 		asy = true;
