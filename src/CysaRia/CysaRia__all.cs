@@ -237,12 +237,13 @@ namespace CysaRia
         private unsafe void ReleaseSession()
         {
             CloseSession();
-            // A null context means the constructor's allocation returned null, so there is nothing
-            // to free.
+            // A null context means the constructor's allocation returned null or the slot is
+            // already freed, so there is nothing to free.
             void** context = mRpcSessionContext;
             if (context != null)
             {
                 Module1.delete((void*) context, 8ul);
+                mRpcSessionContext = null;
             }
         }
 
@@ -331,6 +332,7 @@ namespace CysaRia
             if (context != null)
             {
                 Module1.delete((void*) context, 8ul);
+                mRpcEventContext = null;
             }
         }
 

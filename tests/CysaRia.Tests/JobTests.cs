@@ -68,6 +68,7 @@ namespace CysaRia.Tests
             Assert.True(slot != null && *slot == null);
             // An open session would be freed through RPCRT4, which is not here: Dispose must skip it.
             client.Dispose();
+            client.Dispose();
         }
 
         [Fact]
@@ -76,6 +77,7 @@ namespace CysaRia.Tests
             var client = new RpcEventClient();
             void** slot = Slot(client, "mRpcEventContext");
             Assert.True(slot != null && *slot == null);
+            client.Dispose();
             client.Dispose();
         }
 
