@@ -142,13 +142,15 @@ namespace msclr.interop
         }
 
         /// <summary>
-        /// The zero check makes release a no-op for a null source string.
+        /// The zero check makes release a no-op for a null source string or a string already
+        /// freed.
         /// </summary>
         private void FreeString()
         {
             if (((IntPtr) _ip) != IntPtr.Zero)
             {
                 Marshal.FreeHGlobal((IntPtr) _ip);
+                _ip = IntPtr.Zero;
             }
         }
 

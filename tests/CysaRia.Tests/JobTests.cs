@@ -145,6 +145,7 @@ namespace CysaRia.Tests
             Assert.Equal("volume", new string(text));
             context.Dispose();
             Assert.True(copy.Freed);
+            context.Dispose();
         }
 
         [Fact]
