@@ -14,17 +14,17 @@ internal partial class Module1
 	[FixedAddressValueType]
 	internal static int UnloadHandled;
 	[FixedAddressValueType]
-	internal static b.Progress StartupProgress;
+	internal static CrtImplementationDetails.Progress StartupProgress;
 	[FixedAddressValueType]
-	internal static b.Progress ShutdownProgress;
+	internal static CrtImplementationDetails.Progress ShutdownProgress;
 	[FixedAddressValueType]
 	internal static int UnloadRegistrations;
 	[FixedAddressValueType]
 	internal static bool InitializationFailed;
 	[FixedAddressValueType]
-	internal static b.Progress ThreadProgress;
+	internal static CrtImplementationDetails.Progress ThreadProgress;
 	[FixedAddressValueType]
-	internal static b.Progress LoaderProgress;
+	internal static CrtImplementationDetails.Progress LoaderProgress;
 	[FixedAddressValueType]
 	internal static unsafe void** __onexitend_app_domain;
 	[FixedAddressValueType]
@@ -67,7 +67,7 @@ internal partial class Module1
 	[SecuritySafeCritical]
 	static unsafe Module1()
 	{
-		b.LanguageSupport languageSupport;
+		CrtImplementationDetails.LanguageSupport languageSupport;
 		CreateHandleHolder(&languageSupport);
 		try
 		{
@@ -2328,22 +2328,22 @@ internal partial class Module1
 
 	internal static void ThrowNestedException(Exception innerException, Exception nestedException)
 	{
-		throw new b.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
+		throw new CrtImplementationDetails.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
 	}
 
 	internal static void ThrowModuleLoadException(string errorMessage)
 	{
-		throw new b.ModuleLoadException(errorMessage);
+		throw new CrtImplementationDetails.ModuleLoadException(errorMessage);
 	}
 
 	internal static void ThrowModuleLoadExceptionWithInner(string errorMessage, Exception innerException)
 	{
-		throw new b.ModuleLoadException(errorMessage, innerException);
+		throw new CrtImplementationDetails.ModuleLoadException(errorMessage, innerException);
 	}
 
 	internal static void RegisterUninitializer(EventHandler handler)
 	{
-		b.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
+		CrtImplementationDetails.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
 	}
 
 	/// <summary>
@@ -2441,7 +2441,7 @@ internal partial class Module1
 	/// The load steps; each reporting step sets the message a failure in it is reported with.
 	/// </summary>
 	[SecurityCritical]
-	internal static unsafe void brg(b.LanguageSupport* s)
+	internal static unsafe void brg(CrtImplementationDetails.LanguageSupport* s)
 	{
 		_initatexit_app_domain();
 		ReportDefaultDomainFailure(s);
@@ -2466,26 +2466,26 @@ internal partial class Module1
 
 	internal static void ResetThreadProgress()
 	{
-		ThreadProgress = (b.Progress)0;
+		ThreadProgress = (CrtImplementationDetails.Progress)0;
 	}
 
 	internal static void ResetStartupProgress()
 	{
-		StartupProgress = (b.Progress)0;
+		StartupProgress = (CrtImplementationDetails.Progress)0;
 	}
 
 	internal static void ResetLoaderProgress()
 	{
-		LoaderProgress = (b.Progress)0;
+		LoaderProgress = (CrtImplementationDetails.Progress)0;
 	}
 
 	internal static void ResetShutdownProgress()
 	{
-		ShutdownProgress = (b.Progress)0;
+		ShutdownProgress = (CrtImplementationDetails.Progress)0;
 	}
 
 	[SecuritySafeCritical]
-	internal static unsafe void ReportDefaultDomainFailure(b.LanguageSupport* s)
+	internal static unsafe void ReportDefaultDomainFailure(CrtImplementationDetails.LanguageSupport* s)
 	{
 		SetErrorMessage((Block8*)s, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
 		bqs();
@@ -2493,7 +2493,7 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal static unsafe void ReportUnloadRegistrationFailure(b.LanguageSupport* s)
+	internal static unsafe void ReportUnloadRegistrationFailure(CrtImplementationDetails.LanguageSupport* s)
 	{
 		SetErrorMessage((Block8*)s, "The C++ module failed to load during registration for the unload events.\n");
 		RegisterUninitializer(new EventHandler(OnModuleUnload));
@@ -2549,7 +2549,7 @@ internal partial class Module1
 	[SecurityCritical]
 	[DebuggerStepThrough]
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-	internal static unsafe void HandleUnloadFailure(b.LanguageSupport* s, Exception innerException)
+	internal static unsafe void HandleUnloadFailure(CrtImplementationDetails.LanguageSupport* s, Exception innerException)
 	{
 		try
 		{
@@ -2569,14 +2569,14 @@ internal partial class Module1
 	}
 
 	[SecurityCritical]
-	internal static unsafe b.LanguageSupport* CreateHandleHolder(b.LanguageSupport* s)
+	internal static unsafe CrtImplementationDetails.LanguageSupport* CreateHandleHolder(CrtImplementationDetails.LanguageSupport* s)
 	{
 		AllocateHandleHolder((Block8*)s);
 		return s;
 	}
 
 	[SecurityCritical]
-	internal static unsafe void DisposeHandleHolder(b.LanguageSupport* s)
+	internal static unsafe void DisposeHandleHolder(CrtImplementationDetails.LanguageSupport* s)
 	{
 		FreeHandleHolder((Block8*)s);
 	}
@@ -2588,7 +2588,7 @@ internal partial class Module1
 	[SecurityCritical]
 	[DebuggerStepThrough]
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-	internal static unsafe void LoadLanguageSupport(b.LanguageSupport* s)
+	internal static unsafe void LoadLanguageSupport(CrtImplementationDetails.LanguageSupport* s)
 	{
 		bool flag = false;
 		RuntimeHelpers.PrepareConstrainedRegions();
@@ -2980,7 +2980,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal static ModuleHandle GetThisModuleHandle()
 	{
-		return typeof(b.ThisModule).Module.ModuleHandle;
+		return typeof(CrtImplementationDetails.ThisModule).Module.ModuleHandle;
 	}
 
 	/// <summary>

@@ -380,7 +380,7 @@ namespace CysaRia
         }
     }
 }
-namespace b
+namespace CrtImplementationDetails
 {
     /// <summary>
     /// A process-wide stack of cleanup handlers. They run when the AppDomain unloads or the process

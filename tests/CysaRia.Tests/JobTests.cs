@@ -97,7 +97,7 @@ namespace CysaRia.Tests
             Assert.True(Module1.HasHandleValue());
             Assert.Equal(1, Module1.UnloadRegistrations);
             Assert.Equal(1, (void**)Module1.DecodePointer(Module1.avm) - (void**)Module1.DecodePointer(Module1.avi));
-            Assert.Contains(b.ModuleUninitializer._ModuleUninitializer.Cast<EventHandler>(), handler => handler.Method.Name == nameof(Module1.OnModuleUnload));
+            Assert.Contains(CrtImplementationDetails.ModuleUninitializer._ModuleUninitializer.Cast<EventHandler>(), handler => handler.Method.Name == nameof(Module1.OnModuleUnload));
         }
 
         private static readonly List<int> ran = new List<int>();

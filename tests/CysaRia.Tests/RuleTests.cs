@@ -80,8 +80,8 @@ namespace CysaRia.Tests
         private static void UnloadHandlers()
         {
             var order = new List<int>();
-            b.ModuleUninitializer uninitializer = b.ModuleUninitializer._ModuleUninitializer;
-            MethodInfo unload = typeof(b.ModuleUninitializer).GetMethod("SingletonDomainUnload", BindingFlags.NonPublic | BindingFlags.Instance);
+            CrtImplementationDetails.ModuleUninitializer uninitializer = CrtImplementationDetails.ModuleUninitializer._ModuleUninitializer;
+            MethodInfo unload = typeof(CrtImplementationDetails.ModuleUninitializer).GetMethod("SingletonDomainUnload", BindingFlags.NonPublic | BindingFlags.Instance);
             uninitializer.AddHandler((sender, arguments) => order.Add(1));
             uninitializer.AddHandler((sender, arguments) => order.Add(2));
             unload.Invoke(uninitializer, new object[] { null, EventArgs.Empty });
