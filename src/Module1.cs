@@ -36,23 +36,23 @@ internal partial class Module1
 	[FixedAddressValueType]
 	internal static unsafe void** __onexitbegin_app_domain;
 	[FixedAddressValueType]
-	internal static bool ata;
+	internal static bool PerProcessInitialized;
 	[FixedAddressValueType]
-	internal static bool atg;
+	internal static bool NativeInitialized;
 	[FixedAddressValueType]
-	internal static bool atd;
+	internal static bool NativeStartedHere;
 	[FixedAddressValueType]
-	internal static bool asy;
+	internal static bool DefaultDomainEntered;
 	[FixedAddressValueType]
-	internal static int atb;
+	internal static int LoadedDomainCount;
 	[FixedAddressValueType]
-	internal static unsafe _Fac_node* avc;
+	internal static unsafe _Fac_node* FacetRegistry;
 	[FixedAddressValueType]
-	internal static unsafe void** avi;
+	internal static unsafe void** __onexitbegin_m;
 	[FixedAddressValueType]
-	internal static unsafe void** avm;
+	internal static unsafe void** __onexitend_m;
 	[FixedAddressValueType]
-	internal static ulong avj;
+	internal static ulong __exit_list_size;
 	[FixedAddressValueType]
 	internal static __scrt_native_startup_state __scrt_current_native_startup_state;
 	/// <summary>
@@ -2377,7 +2377,7 @@ internal partial class Module1
 	internal static bool IsStartupPending()
 	{
 		int num;
-		if (bqo() && !ata || bqp() && !atg && (int)__scrt_current_native_startup_state == 0)
+		if (bqo() && !PerProcessInitialized || bqp() && !NativeInitialized && (int)__scrt_current_native_startup_state == 0)
 			num = 1;
 		else
 			num = 0;
@@ -2387,7 +2387,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsStartupComplete()
 	{
-		return asy;
+		return DefaultDomainEntered;
 	}
 
 	/// <summary>
@@ -2419,9 +2419,9 @@ internal partial class Module1
 		{
 			_initatexit_m();
 			RegisterAtexitCleanup();
-			ata = true;
+			PerProcessInitialized = true;
 		}
-		asy = true;
+		DefaultDomainEntered = true;
 	}
 
 	/// <summary>
@@ -2433,7 +2433,7 @@ internal partial class Module1
 		if (IsStartupComplete())
 		{
 			RunExitCallbacks(null);
-			asy = false;
+			DefaultDomainEntered = false;
 		}
 	}
 
@@ -2513,14 +2513,14 @@ internal partial class Module1
 	internal static unsafe int RunExitCallbacks(void* cookie)
 	{
 		_exit_callback();
-		ata = false;
-		if (atd)
+		PerProcessInitialized = false;
+		if (NativeStartedHere)
 		{
 			_cexit();
 			__scrt_current_native_startup_state = (__scrt_native_startup_state)0;
-			atd = false;
+			NativeStartedHere = false;
 		}
-		atg = false;
+		NativeInitialized = false;
 		return 0;
 	}
 
@@ -2535,7 +2535,7 @@ internal partial class Module1
 		{
 			// Decrements the shared load count before the callbacks run; only the caller that
 			// brings it to zero does the final teardown.
-			bool flag = Interlocked.Decrement(ref atb) == 0;
+			bool flag = Interlocked.Decrement(ref LoadedDomainCount) == 0;
 			RunAppExitCallback();
 			if (flag)
 				brj();
@@ -2553,7 +2553,7 @@ internal partial class Module1
 	{
 		try
 		{
-			bool flag = Interlocked.Decrement(ref atb) == 0;
+			bool flag = Interlocked.Decrement(ref LoadedDomainCount) == 0;
 			RunAppExitCallback();
 			if (flag)
 				brj();
@@ -2603,7 +2603,7 @@ internal partial class Module1
 			}
 			finally
 			{
-				Interlocked.Increment(ref atb);
+				Interlocked.Increment(ref LoadedDomainCount);
 				flag = true;
 			}
 			brg(s);
@@ -2675,17 +2675,17 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void CleanupFacetRegistry(_Fac_tidy_reg_t* s)
 	{
-		if (avc == null)
+		if (FacetRegistry == null)
 			return;
 		do
 		{
-			_Fac_node* facNodePtr = avc;
-			avc = *(_Fac_node**)avc;
+			_Fac_node* facNodePtr = FacetRegistry;
+			FacetRegistry = *(_Fac_node**)FacetRegistry;
 			bru(facNodePtr);
 			ulong num = 16UL;
 			delete((void*)facNodePtr, num);
 		}
-		while (avc != null);
+		while (FacetRegistry != null);
 	}
 
 	/// <summary>
@@ -2889,9 +2889,9 @@ internal partial class Module1
 		if (TryIncrementInitDepth())
 		{
 			IntPtr p1 = Marshal.AllocHGlobal(256);
-			avi = (void**)EncodePointer(p1.ToPointer());
-			avm = avi;
-			avj = 32UL;
+			__onexitbegin_m = (void**)EncodePointer(p1.ToPointer());
+			__onexitend_m = __onexitbegin_m;
+			__exit_list_size = 32UL;
 			num = 1;
 		}
 		return num;
@@ -2926,19 +2926,19 @@ internal partial class Module1
 			return -1;
 		try
 		{
-			if (avi == null)
+			if (__onexitbegin_m == null)
 				return -1;
-			void** begin = (void**)DecodePointer(avi);
-			void** end = (void**)DecodePointer(avm);
-			if ((ulong)(end - begin) == avj)
+			void** begin = (void**)DecodePointer(__onexitbegin_m);
+			void** end = (void**)DecodePointer(__onexitend_m);
+			if ((ulong)(end - begin) == __exit_list_size)
 			{
-				begin = (void**)Marshal.ReAllocHGlobal((IntPtr)begin, (IntPtr)(long)(avj * 16UL)).ToPointer();
-				end = begin + avj;
-				avj *= 2UL;
-				avi = (void**)EncodePointer(begin);
+				begin = (void**)Marshal.ReAllocHGlobal((IntPtr)begin, (IntPtr)(long)(__exit_list_size * 16UL)).ToPointer();
+				end = begin + __exit_list_size;
+				__exit_list_size *= 2UL;
+				__onexitbegin_m = (void**)EncodePointer(begin);
 			}
 			*end = EncodePointer(func);
-			avm = (void**)EncodePointer(end + 1);
+			__onexitend_m = (void**)EncodePointer(end + 1);
 			return 0;
 		}
 		finally
@@ -2950,7 +2950,7 @@ internal partial class Module1
 	[SecurityCritical]
 	internal static unsafe void _exit_callback()
 	{
-		RunExitList(ref avi, ref avm);
+		RunExitList(ref __onexitbegin_m, ref __onexitend_m);
 	}
 
 	[SecurityCritical]

@@ -96,7 +96,7 @@ namespace CysaRia.Tests
             Assert.True(Module1.IsStartupComplete());
             Assert.True(Module1.HasHandleValue());
             Assert.Equal(1, Module1.UnloadRegistrations);
-            Assert.Equal(1, (void**)Module1.DecodePointer(Module1.avm) - (void**)Module1.DecodePointer(Module1.avi));
+            Assert.Equal(1, (void**)Module1.DecodePointer(Module1.__onexitend_m) - (void**)Module1.DecodePointer(Module1.__onexitbegin_m));
             Assert.Contains(CrtImplementationDetails.ModuleUninitializer._ModuleUninitializer.Cast<EventHandler>(), handler => handler.Method.Name == nameof(Module1.OnModuleUnload));
         }
 
