@@ -111,7 +111,7 @@ internal partial class Module1
 	[DllImport("msvcrt", EntryPoint = "free")]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void bsq(void* p0);
+	internal static extern unsafe void DeleteArray(void* p0);
 
 	[DllImport("VCRUNTIME140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -564,7 +564,7 @@ internal partial class Module1
 	[DllImport("msvcrt", EntryPoint = "malloc")]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void* bfn(ulong p0);
+	internal static extern unsafe void* AllocateLargeBlock(ulong p0);
 
 	[DllImport("VCRUNTIME140.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -958,10 +958,10 @@ internal partial class Module1
 		void* block;
 		if (9223372036854775807UL < _Count)
 			num = ulong.MaxValue;
-		// Blocks of 4096 bytes or more go through bfn and smaller ones through plain new; a zero
+		// Blocks of 4096 bytes or more go through AllocateLargeBlock and smaller ones through plain new; a zero
 		// size yields null with no allocation.
 		if (num >= 4096UL)
-			block = bfn(num);
+			block = AllocateLargeBlock(num);
 		else if (num != 0UL)
 			block = @new(num);
 		else
@@ -977,7 +977,7 @@ internal partial class Module1
 	{
 		void* t;
 		if (_Count >= 4096UL)
-			t = bfn(_Count);
+			t = AllocateLargeBlock(_Count);
 		else if (_Count != 0UL)
 			t = @new(_Count);
 		else
@@ -1255,7 +1255,7 @@ internal partial class Module1
 	internal static unsafe void* AllocateBytesChecked(ulong _Bytes)
 	{
 		if (_Bytes >= 4096UL)
-			return bfn(_Bytes);
+			return AllocateLargeBlock(_Bytes);
 		if (_Bytes != 0UL)
 			return @new(_Bytes);
 		return null;
@@ -1415,14 +1415,14 @@ internal partial class Module1
 
 	internal static unsafe void DestroyJl(Block24A* s)
 	{
-		bgz(s);
+		FreeSlotArray(s);
 	}
 
 	/// <summary>
 	/// The block holds first, last and end of an array of 8-byte slots; the array is freed, if
 	/// any, and all three pointers are cleared.
 	/// </summary>
-	internal static unsafe void bgz(Block24A* s)
+	internal static unsafe void FreeSlotArray(Block24A* s)
 	{
 		long* pointers = (long*)s;
 		if (pointers[0] == 0L)
@@ -1462,14 +1462,14 @@ internal partial class Module1
 
 	internal static unsafe void DestroyJm(jm* s)
 	{
-		bif(s);
+		FreeNodeList(s);
 	}
 
 	/// <summary>
 	/// The first 8 bytes point at the head node of a circular list of 24-byte nodes (next at 0,
 	/// previous at 8); every node after the head is freed, then the head.
 	/// </summary>
-	internal static unsafe void bif(jm* s)
+	internal static unsafe void FreeNodeList(jm* s)
 	{
 		jx* head = *(jx**)s;
 		jx* node = *(jx**)head;
@@ -1761,7 +1761,7 @@ internal partial class Module1
 		if (2305843009213693951UL < _Count)
 			num = ulong.MaxValue;
 		if (num >= 4096UL)
-			block = bfn(num);
+			block = AllocateLargeBlock(num);
 		else if (num != 0UL)
 			block = @new(num);
 		else
@@ -1805,7 +1805,7 @@ internal partial class Module1
 	internal static unsafe RecordBlock16C* InitKk(jj* s, RecordBlock16C* t, ulong* _Val)
 	{
 		_Not_a_node_tag p1 = default(_Not_a_node_tag);
-		blw(s, t, _Val, p1);
+		FindLastNode(s, t, _Val, p1);
 		return t;
 	}
 
@@ -1814,7 +1814,7 @@ internal partial class Module1
 	/// key, and fills the result with the node to insert before and the node found (null when
 	/// none, and the list end is then the place to insert).
 	/// </summary>
-	internal static unsafe void blw(jj* s, RecordBlock16C* t, ulong* _Keyval, _Not_a_node_tag __unnamed003)
+	internal static unsafe void FindLastNode(jj* s, RecordBlock16C* t, ulong* _Keyval, _Not_a_node_tag __unnamed003)
 	{
 		jx* head = *(jx**)((byte*)s + 8);
 		jx* node = ((jx**)head)[1];
@@ -1890,14 +1890,14 @@ internal partial class Module1
 	{
 		_Unused_parameter unusedParameter = default(_Unused_parameter);
 		_General_ptr_iterator_tag iteratorTag = default(_General_ptr_iterator_tag);
-		return bmu(_First, _Last, _Dest, _Al, iteratorTag, unusedParameter);
+		return MoveSlots(_First, _Last, _Dest, _Al, iteratorTag, unusedParameter);
 	}
 
 	/// <summary>
 	/// Moves the 8-byte slots [_First, _Last) to _Dest one by one and returns the end of the moved
 	/// range.
 	/// </summary>
-	internal static unsafe je* bmu(je* _First, je* _Last, je* _Dest, jw* _Al, _General_ptr_iterator_tag __unnamed004, _Unused_parameter __unnamed005)
+	internal static unsafe je* MoveSlots(je* _First, je* _Last, je* _Dest, jw* _Al, _General_ptr_iterator_tag __unnamed004, _Unused_parameter __unnamed005)
 	{
 		for (; _First != _Last; _First++, _Dest++)
 			*(long*)_Dest = *(long*)_First;
@@ -2020,13 +2020,13 @@ internal partial class Module1
 
 	internal static unsafe jx* CreateNodeJq(jq* s)
 	{
-		return bni(s, default(jd), default(jc));
+		return CreateHeadNode(s, default(jd), default(jc));
 	}
 
 	/// <summary>
 	/// The head node of an empty list: its next and previous point at itself.
 	/// </summary>
-	internal static unsafe jx* bni(jq* s, jd __unnamed001, jc __unnamed002)
+	internal static unsafe jx* CreateHeadNode(jq* s, jd __unnamed001, jc __unnamed002)
 	{
 		jx* head = AllocateJx(CastToKcFromJq(s), 1UL);
 		((jx**)head)[0] = head;
@@ -2054,7 +2054,7 @@ internal partial class Module1
 		if (768614336404564650UL < _Count)
 			num = ulong.MaxValue;
 		if (num >= 4096UL)
-			block = bfn(num);
+			block = AllocateLargeBlock(num);
 		else if (num != 0UL)
 			block = @new(num);
 		else
@@ -2180,18 +2180,18 @@ internal partial class Module1
 
 	internal static unsafe void DestroyConnectivityException(SolretorMwRpcClient.RpcConnectivityException* s)
 	{
-		ayr((SolretorMwRpcClient.RpcClientExceptionBase*)s);
+		DestroyRpcClientExceptionBase((SolretorMwRpcClient.RpcClientExceptionBase*)s);
 	}
 
 	internal static unsafe void DestroyServerException(SolretorMwRpcClient.RpcServerException* s)
 	{
-		ayr((SolretorMwRpcClient.RpcClientExceptionBase*)s);
+		DestroyRpcClientExceptionBase((SolretorMwRpcClient.RpcClientExceptionBase*)s);
 	}
 
 	/// <summary>
 	/// Releases the exception data that follows the vtable pointer.
 	/// </summary>
-	internal static unsafe void ayr(SolretorMwRpcClient.RpcClientExceptionBase* s)
+	internal static unsafe void DestroyRpcClientExceptionBase(SolretorMwRpcClient.RpcClientExceptionBase* s)
 	{
 		__std_exception_destroy((__std_exception_data*)((byte*)s + 8));
 	}
@@ -2377,7 +2377,7 @@ internal partial class Module1
 	internal static bool IsStartupPending()
 	{
 		int num;
-		if (bqo() && !PerProcessInitialized || bqp() && !NativeInitialized && (int)__scrt_current_native_startup_state == 0)
+		if (HasPerProcessStartup() && !PerProcessInitialized || HasNativeInitializers() && !NativeInitialized && (int)__scrt_current_native_startup_state == 0)
 			num = 1;
 		else
 			num = 0;
@@ -2394,7 +2394,7 @@ internal partial class Module1
 	/// The module has per-process startup: its process exit list.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool bqo()
+	internal static bool HasPerProcessStartup()
 	{
 		return true;
 	}
@@ -2403,7 +2403,7 @@ internal partial class Module1
 	/// This build has no native initialisers.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool bqp()
+	internal static bool HasNativeInitializers()
 	{
 		return false;
 	}
@@ -2413,7 +2413,7 @@ internal partial class Module1
 	/// entered.
 	/// </summary>
 	[SecurityCritical]
-	internal static void bqs()
+	internal static void InitializeDefaultDomain()
 	{
 		if (IsStartupPending())
 		{
@@ -2428,7 +2428,7 @@ internal partial class Module1
 	/// The last domain is gone: the process exit list runs.
 	/// </summary>
 	[SecurityCritical]
-	internal static unsafe void brj()
+	internal static unsafe void UninitializeDefaultDomain()
 	{
 		if (IsStartupComplete())
 		{
@@ -2438,15 +2438,15 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The load steps; each reporting step sets the message a failure in it is reported with.
+	/// The load steps; each step first sets the message a failure in it is reported with.
 	/// </summary>
 	[SecurityCritical]
-	internal static unsafe void brg(CrtImplementationDetails.LanguageSupport* s)
+	internal static unsafe void RunLoadSteps(CrtImplementationDetails.LanguageSupport* s)
 	{
 		_initatexit_app_domain();
-		ReportDefaultDomainFailure(s);
+		LoadDefaultDomain(s);
 		UnloadRegistrations = 1;
-		ReportUnloadRegistrationFailure(s);
+		RegisterForUnload(s);
 	}
 
 	internal static void ResetUnloadCount()
@@ -2485,15 +2485,15 @@ internal partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal static unsafe void ReportDefaultDomainFailure(CrtImplementationDetails.LanguageSupport* s)
+	internal static unsafe void LoadDefaultDomain(CrtImplementationDetails.LanguageSupport* s)
 	{
 		SetErrorMessage((Block8*)s, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-		bqs();
+		InitializeDefaultDomain();
 	}
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal static unsafe void ReportUnloadRegistrationFailure(CrtImplementationDetails.LanguageSupport* s)
+	internal static unsafe void RegisterForUnload(CrtImplementationDetails.LanguageSupport* s)
 	{
 		SetErrorMessage((Block8*)s, "The C++ module failed to load during registration for the unload events.\n");
 		RegisterUninitializer(new EventHandler(OnModuleUnload));
@@ -2538,7 +2538,7 @@ internal partial class Module1
 			bool flag = Interlocked.Decrement(ref LoadedDomainCount) == 0;
 			RunAppExitCallback();
 			if (flag)
-				brj();
+				UninitializeDefaultDomain();
 		}
 	}
 
@@ -2556,7 +2556,7 @@ internal partial class Module1
 			bool flag = Interlocked.Decrement(ref LoadedDomainCount) == 0;
 			RunAppExitCallback();
 			if (flag)
-				brj();
+				UninitializeDefaultDomain();
 		}
 		catch (Exception ex)
 		{
@@ -2606,7 +2606,7 @@ internal partial class Module1
 				Interlocked.Increment(ref LoadedDomainCount);
 				flag = true;
 			}
-			brg(s);
+			RunLoadSteps(s);
 		}
 		catch (Exception ex)
 		{
@@ -2681,7 +2681,7 @@ internal partial class Module1
 		{
 			_Fac_node* facNodePtr = FacetRegistry;
 			FacetRegistry = *(_Fac_node**)FacetRegistry;
-			bru(facNodePtr);
+			DestroyFacetNode(facNodePtr);
 			ulong num = 16UL;
 			delete((void*)facNodePtr, num);
 		}
@@ -2693,7 +2693,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void* ReleaseFacetNode(_Fac_node* s, uint __unnamed001)
 	{
-		bru(s);
+		DestroyFacetNode(s);
 		if ((__unnamed001 & 1U) != 0U)
 		{
 			ulong num = 16UL;
@@ -2706,7 +2706,7 @@ internal partial class Module1
 	/// The node (next at 0, facet at 8) gives up its facet: the facet's release (vtable slot 2)
 	/// returns it once its count reaches zero, and its virtual destructor (slot 0) then deletes it.
 	/// </summary>
-	internal static unsafe void bru(_Fac_node* s)
+	internal static unsafe void DestroyFacetNode(_Fac_node* s)
 	{
 		_Facet_base* facet = ((_Facet_base**)s)[1];
 		void** vtable = *(void***)facet;
@@ -2717,10 +2717,10 @@ internal partial class Module1
 
 	internal static unsafe void RegisterAtexitCleanup()
 	{
-		_atexit_m((delegate*<void>)(&bry));
+		_atexit_m((delegate*<void>)(&CleanupFacetRegistryAtExit));
 	}
 
-	internal static unsafe void bry()
+	internal static unsafe void CleanupFacetRegistryAtExit()
 	{
 		CleanupFacetRegistry(null);
 	}
@@ -2741,14 +2741,14 @@ internal partial class Module1
 	/// The module lock object, or null when there is none.
 	/// </summary>
 	[SecurityCritical]
-	internal static object bsd()
+	internal static object GetModuleLock()
 	{
 		ValueType handle = ReadHandleValue();
 		return handle != null ? ((GCHandle)handle).Target : null;
 	}
 
 	[SecurityCritical]
-	internal static unsafe void bsc(object value)
+	internal static unsafe void SetModuleLock(object value)
 	{
 		if (ValueHandle == null)
 			ValueHandle = GCHandle.ToIntPtr(GCHandle.Alloc(value)).ToPointer();
@@ -2760,7 +2760,7 @@ internal partial class Module1
 	}
 
 	[SecurityCritical]
-	internal static unsafe void bse()
+	internal static unsafe void FreeModuleLock()
 	{
 		if (ValueHandle == null)
 			return;
@@ -2773,7 +2773,7 @@ internal partial class Module1
 	internal static unsafe void StoreHandleValue(object value)
 	{
 		ValueHandle = null;
-		bsc(value);
+		SetModuleLock(value);
 	}
 
 	[SecurityCritical]
@@ -2782,7 +2782,7 @@ internal partial class Module1
 	internal static bool HasHandleValue()
 	{
 		int num;
-		if (bsd() == null)
+		if (GetModuleLock() == null)
 			num = 0;
 		else
 			num = 1;
@@ -2812,21 +2812,21 @@ internal partial class Module1
 		InitDepth = InitDepth + -1;
 		if (InitDepth != 0)
 			return;
-		bse();
+		FreeModuleLock();
 	}
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
 	internal static void EnterModuleLock()
 	{
-		Monitor.Enter(bsd());
+		Monitor.Enter(GetModuleLock());
 	}
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
 	internal static void ExitModuleLock()
 	{
-		Monitor.Exit(bsd());
+		Monitor.Exit(GetModuleLock());
 	}
 
 	/// <summary>

@@ -94,7 +94,7 @@ namespace msclr.interop
 
         private unsafe void FreeBuffer()
         {
-            Module1.bsq((void*) _ptr);
+            Module1.DeleteArray((void*) _ptr);
         }
 
         /// <summary>
@@ -106,7 +106,7 @@ namespace msclr.interop
         {
             if (disposing)
             {
-                Module1.bsq((void*) _ptr);
+                Module1.DeleteArray((void*) _ptr);
                 return;
             }
             else

@@ -61,14 +61,14 @@ namespace CysaRia.Tests
         private static void HoldAndRelease()
         {
             new RpcDataClient().Dispose();
-            object moduleLock = Module1.bsd();
+            object moduleLock = Module1.GetModuleLock();
             Module1.TryIncrementInitDepth();
             Module1.ReleaseInitDepth();
-            bool keptWhileNested = Module1.bsd() == moduleLock;
+            bool keptWhileNested = Module1.GetModuleLock() == moduleLock;
             Module1._app_exit_callback();
-            bool keptWhileReferenced = Module1.bsd() == moduleLock;
+            bool keptWhileReferenced = Module1.GetModuleLock() == moduleLock;
             Module1._exit_callback();
-            AppDomain.CurrentDomain.SetData("result", string.Join(" ", moduleLock != null, keptWhileNested, keptWhileReferenced, Module1.bsd() == null));
+            AppDomain.CurrentDomain.SetData("result", string.Join(" ", moduleLock != null, keptWhileNested, keptWhileReferenced, Module1.GetModuleLock() == null));
         }
 
         [Fact]
