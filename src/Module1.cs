@@ -2225,23 +2225,23 @@ internal partial class Module1
 	/// </summary>
 	internal static CysaRia.SolretorAccessRights convert(RpcAccessRightCode rights)
 	{
-		int num;
+		CysaRia.SolretorAccessRights num;
 		switch (rights)
 		{
-			case (RpcAccessRightCode)0:
-				return (CysaRia.SolretorAccessRights)0;
-			case (RpcAccessRightCode)1:
-				return (CysaRia.SolretorAccessRights)1;
+			case RpcAccessRightCode.Denied:
+				return CysaRia.SolretorAccessRights.Denied;
+			case RpcAccessRightCode.Read:
+				return CysaRia.SolretorAccessRights.Read;
 			default:
 				// Unrecognised codes deliberately collapse to 0 rather than passing through
 				// unchecked.
-				if (rights == (RpcAccessRightCode)2)
-					num = 2;
+				if (rights == RpcAccessRightCode.ReadAndWrite)
+					num = CysaRia.SolretorAccessRights.ReadAndWrite;
 				else
-					num = 0;
+					num = CysaRia.SolretorAccessRights.Denied;
 				break;
 		}
-		return (CysaRia.SolretorAccessRights)num;
+		return num;
 	}
 
 	/// <summary>
@@ -2377,7 +2377,7 @@ internal partial class Module1
 	internal static bool IsStartupPending()
 	{
 		int num;
-		if (HasPerProcessStartup() && !PerProcessInitialized || HasNativeInitializers() && !NativeInitialized && (int)__scrt_current_native_startup_state == 0)
+		if (HasPerProcessStartup() && !PerProcessInitialized || HasNativeInitializers() && !NativeInitialized && __scrt_current_native_startup_state == __scrt_native_startup_state.uninitialized)
 			num = 1;
 		else
 			num = 0;
@@ -2466,22 +2466,22 @@ internal partial class Module1
 
 	internal static void ResetThreadProgress()
 	{
-		ThreadProgress = (CrtImplementationDetails.Progress)0;
+		ThreadProgress = CrtImplementationDetails.Progress.NotStarted;
 	}
 
 	internal static void ResetStartupProgress()
 	{
-		StartupProgress = (CrtImplementationDetails.Progress)0;
+		StartupProgress = CrtImplementationDetails.Progress.NotStarted;
 	}
 
 	internal static void ResetLoaderProgress()
 	{
-		LoaderProgress = (CrtImplementationDetails.Progress)0;
+		LoaderProgress = CrtImplementationDetails.Progress.NotStarted;
 	}
 
 	internal static void ResetShutdownProgress()
 	{
-		ShutdownProgress = (CrtImplementationDetails.Progress)0;
+		ShutdownProgress = CrtImplementationDetails.Progress.NotStarted;
 	}
 
 	[SecuritySafeCritical]
@@ -2517,7 +2517,7 @@ internal partial class Module1
 		if (NativeStartedHere)
 		{
 			_cexit();
-			__scrt_current_native_startup_state = (__scrt_native_startup_state)0;
+			__scrt_current_native_startup_state = __scrt_native_startup_state.uninitialized;
 			NativeStartedHere = false;
 		}
 		NativeInitialized = false;
