@@ -1151,7 +1151,7 @@ internal partial class Module1
 	/// <summary>
 	/// Returns the pointer to the smaller value, preferring the left one on a tie.
 	/// </summary>
-	internal static unsafe ulong* MaxULongPtrAlt(ulong* _Left, ulong* _Right)
+	internal static unsafe ulong* MinULongPtr(ulong* _Left, ulong* _Right)
 	{
 		return *_Right >= *_Left ? _Left : _Right;
 	}
@@ -1281,7 +1281,7 @@ internal partial class Module1
 		return (_Facet_base*)num;
 	}
 
-	internal static unsafe ulong MaxULongMinusOne(el* s)
+	internal static unsafe ulong MaxSizeEl(el* s)
 	{
 		return 9223372036854775806UL;
 	}

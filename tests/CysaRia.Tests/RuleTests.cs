@@ -180,11 +180,11 @@ namespace CysaRia.Tests
             char* leftText = (char*)8, rightText = (char*)8;
             sbyte* leftBytes = (sbyte*)8, rightBytes = (sbyte*)8;
             Assert.True(Module1.MaxULongPtr(&left, &right) == &left);
-            Assert.True(Module1.MaxULongPtrAlt(&left, &right) == &left);
+            Assert.True(Module1.MinULongPtr(&left, &right) == &left);
             Assert.True(Module1.MaxCharPtrPtr(&leftText, &rightText) == &leftText);
             Assert.True(Module1.MaxSBytePtrPtr(&leftBytes, &rightBytes) == &leftBytes);
             Assert.True(Module1.MaxULongPtr(&left, &larger) == &larger);
-            Assert.True(Module1.MaxULongPtrAlt(&larger, &left) == &left);
+            Assert.True(Module1.MinULongPtr(&larger, &left) == &left);
 
             int* elements = stackalloc int[] { 1, 2, 3 };
             Module1.__ehvec_dtor(elements, sizeof(int), 3, &Destroy);
