@@ -94,7 +94,7 @@ namespace msclr.interop
 
         private unsafe void FreeBuffer()
         {
-            Module1.DeleteArray((void*) _ptr);
+            Module1.DeleteArray(_ptr);
         }
 
         /// <summary>
@@ -106,7 +106,7 @@ namespace msclr.interop
         {
             if (disposing)
             {
-                Module1.DeleteArray((void*) _ptr);
+                Module1.DeleteArray(_ptr);
                 return;
             }
             else
@@ -136,8 +136,7 @@ namespace msclr.interop
         /// </summary>
         public unsafe UnicodeStringMarshaler(char** _to_object, string _from_object)
         {
-            IntPtr buffer = Marshal.StringToHGlobalUni(_from_object);
-            _ip = buffer;
+            _ip = Marshal.StringToHGlobalUni(_from_object);
             *_to_object = (char*) _ip.ToPointer();
         }
 
@@ -147,9 +146,9 @@ namespace msclr.interop
         /// </summary>
         private void FreeString()
         {
-            if (((IntPtr) _ip) != IntPtr.Zero)
+            if (_ip != IntPtr.Zero)
             {
-                Marshal.FreeHGlobal((IntPtr) _ip);
+                Marshal.FreeHGlobal(_ip);
                 _ip = IntPtr.Zero;
             }
         }
@@ -218,16 +217,10 @@ namespace CysaRia
         /// </summary>
         public unsafe RpcDataClient()
         {
-            void** allocated = (void**) Module1.@new(8ul);
-            void** context;
-            if (allocated != null)
+            void** context = (void**) Module1.@new(8ul);
+            if (context != null)
             {
-                *(long*) allocated = 0L;
-                context = allocated;
-            }
-            else
-            {
-                context = null;
+                *(long*) context = 0L;
             }
             mRpcSessionContext = context;
         }
@@ -244,7 +237,7 @@ namespace CysaRia
             void** context = mRpcSessionContext;
             if (context != null)
             {
-                Module1.delete((void*) context, 8ul);
+                Module1.delete(context, 8ul);
                 mRpcSessionContext = null;
             }
         }
@@ -309,16 +302,10 @@ namespace CysaRia
         /// </summary>
         public unsafe RpcEventClient()
         {
-            void** allocated = (void**) Module1.@new(8ul);
-            void** context;
-            if (allocated != null)
+            void** context = (void**) Module1.@new(8ul);
+            if (context != null)
             {
-                *(long*) allocated = 0L;
-                context = allocated;
-            }
-            else
-            {
-                context = null;
+                *(long*) context = 0L;
             }
             mRpcEventContext = context;
         }
@@ -333,7 +320,7 @@ namespace CysaRia
             void** context = mRpcEventContext;
             if (context != null)
             {
-                Module1.delete((void*) context, 8ul);
+                Module1.delete(context, 8ul);
                 mRpcEventContext = null;
             }
         }
