@@ -2202,11 +2202,9 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void* MIDL_user_allocate(ulong len)
 	{
-		ulong p0 = len;
 		// Flag 0 requests fixed memory that is not zeroed, so callers must not rely on the block's
 		// contents.
-		uint p1 = 0U;
-		return LocalAlloc(p1, p0);
+		return LocalAlloc(0U, len);
 	}
 
 	/// <summary>
@@ -2215,8 +2213,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void MIDL_user_free(void* ptr)
 	{
-		void* p0 = ptr;
-		LocalFree(p0);
+		LocalFree(ptr);
 	}
 
 	/// <summary>
@@ -2251,14 +2248,9 @@ internal partial class Module1
 	/// </summary>
 	internal static int RpcExceptShouldCatch(uint rpcExceptionCode)
 	{
-		int num;
 		// The single unsigned compare replaces a two-sided range check; making this subtraction
 		// signed would let codes below 1700 through.
-		if (rpcExceptionCode - 1700U > 299U)
-			num = 0;
-		else
-			num = 1;
-		return num;
+		return rpcExceptionCode - 1700U > 299U ? 0 : 1;
 	}
 
 	internal static unsafe fz* ReturnFzAlloc(fz* s, fz* _Al)
@@ -2295,8 +2287,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe HandleSlot* AllocateHandleBuffer(HandleSlot* s, ulong _size)
 	{
-		ulong p1 = _size;
-		*(long*)s = (long)AllocateNativeMemory(p1);
+		*(long*)s = (long)AllocateNativeMemory(_size);
 		return s;
 	}
 
@@ -2353,12 +2344,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool __scrt_is_safe_for_managed_code()
 	{
-		int num;
-		if (__scrt_native_dllmain_reason > 1U)
-			num = 1;
-		else
-			num = 0;
-		return num != 0;
+		return __scrt_native_dllmain_reason > 1U;
 	}
 
 	/// <summary>
@@ -2368,7 +2354,7 @@ internal partial class Module1
 	[SecuritySafeCritical]
 	internal static unsafe int KeepAliveCookie(void* cookie)
 	{
-		GC.KeepAlive((object)int.MaxValue);
+		GC.KeepAlive(int.MaxValue);
 		return 0;
 	}
 
@@ -2376,12 +2362,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsStartupPending()
 	{
-		int num;
-		if (HasPerProcessStartup() && !PerProcessInitialized || HasNativeInitializers() && !NativeInitialized && __scrt_current_native_startup_state == __scrt_native_startup_state.uninitialized)
-			num = 1;
-		else
-			num = 0;
-		return (sbyte)num != 0;
+		return HasPerProcessStartup() && !PerProcessInitialized || HasNativeInitializers() && !NativeInitialized && __scrt_current_native_startup_state == __scrt_native_startup_state.uninitialized;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -2564,7 +2545,7 @@ internal partial class Module1
 		}
 		catch
 		{
-			ThrowNestedException(innerException, (Exception)null);
+			ThrowNestedException(innerException, null);
 		}
 	}
 
@@ -2617,8 +2598,8 @@ internal partial class Module1
 		catch
 		{
 			if (flag)
-				HandleUnloadFailure(s, (Exception)null);
-			ThrowModuleLoadExceptionWithInner(ReadErrorMessage((Block8*)s), (Exception)null);
+				HandleUnloadFailure(s, null);
+			ThrowModuleLoadExceptionWithInner(ReadErrorMessage((Block8*)s), null);
 		}
 	}
 
@@ -2629,18 +2610,15 @@ internal partial class Module1
 	[SecuritySafeCritical]
 	internal static unsafe string ReadErrorMessage(Block8* s)
 	{
-		IntPtr intPtr = new IntPtr(*(long*)s);
-		GCHandle gcHandle = (GCHandle)intPtr;
-		return (string)gcHandle.Target;
+		return (string)GCHandle.FromIntPtr(new IntPtr(*(long*)s)).Target;
 	}
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
 	internal static unsafe Block8* SetErrorMessage(Block8* s, string value)
 	{
-		IntPtr intPtr = new IntPtr(*(long*)s);
-		GCHandle gcHandle = (GCHandle)intPtr;
-		gcHandle.Target = (object)value;
+		GCHandle gcHandle = GCHandle.FromIntPtr(new IntPtr(*(long*)s));
+		gcHandle.Target = value;
 		return s;
 	}
 
@@ -2651,9 +2629,7 @@ internal partial class Module1
 	[SecurityCritical]
 	internal static unsafe void FreeHandleHolder(Block8* s)
 	{
-		IntPtr intPtr = new IntPtr(*(long*)s);
-		GCHandle gcHandle = (GCHandle)intPtr;
-		gcHandle.Free();
+		GCHandle.FromIntPtr(new IntPtr(*(long*)s)).Free();
 		*(long*)s = 0L;
 	}
 
@@ -2664,8 +2640,7 @@ internal partial class Module1
 	[SecuritySafeCritical]
 	internal static unsafe Block8* AllocateHandleHolder(Block8* s)
 	{
-		IntPtr intPtr = (IntPtr)GCHandle.Alloc((object)null);
-		*(long*)s = (long)intPtr.ToPointer();
+		*(long*)s = (long)GCHandle.ToIntPtr(GCHandle.Alloc(null));
 		return s;
 	}
 
@@ -2781,12 +2756,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool HasHandleValue()
 	{
-		int num;
-		if (GetModuleLock() == null)
-			num = 0;
-		else
-			num = 1;
-		return (sbyte)num != 0;
+		return GetModuleLock() != null;
 	}
 
 	/// <summary>
@@ -2802,14 +2772,14 @@ internal partial class Module1
 			StoreHandleValue(new object());
 			InitDepth = 0;
 		}
-		InitDepth = InitDepth + 1;
+		InitDepth++;
 	}
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
 	internal static void DecrementInitDepth()
 	{
-		InitDepth = InitDepth + -1;
+		InitDepth--;
 		if (InitDepth != 0)
 			return;
 		FreeModuleLock();
