@@ -1274,7 +1274,7 @@ internal partial class Module1
 	/// <summary>
 	/// Takes ownership: the slot is cleared, so the caller must release the returned facet.
 	/// </summary>
-	internal static unsafe _Facet_base* TakeFacetBase(HandleBlock8B* s)
+	internal static unsafe _Facet_base* TakeFacetBase(FacetHolder* s)
 	{
 		long num = *(long*)s;
 		*(long*)s = 0L;
@@ -1296,7 +1296,7 @@ internal partial class Module1
 		return (gp*)s;
 	}
 
-	internal static unsafe _Facet_base* ReadFacetBase(HandleBlock8B* s)
+	internal static unsafe _Facet_base* ReadFacetBase(FacetHolder* s)
 	{
 		return (_Facet_base*)*(long*)s;
 	}
@@ -1346,7 +1346,7 @@ internal partial class Module1
 		return (_Facet_base**)s;
 	}
 
-	internal static unsafe HandleBlock8B* StoreFacetBase(HandleBlock8B* s, _Facet_base* _Ptr)
+	internal static unsafe FacetHolder* StoreFacetBase(FacetHolder* s, _Facet_base* _Ptr)
 	{
 		*(long*)s = (long)_Ptr;
 		return s;
@@ -1413,7 +1413,7 @@ internal partial class Module1
 		return (_Container_base0*)null;
 	}
 
-	internal static unsafe void DestroyJl(Block24A* s)
+	internal static unsafe void DestroySlotArray(SlotArray* s)
 	{
 		FreeSlotArray(s);
 	}
@@ -1422,7 +1422,7 @@ internal partial class Module1
 	/// The block holds first, last and end of an array of 8-byte slots; the array is freed, if
 	/// any, and all three pointers are cleared.
 	/// </summary>
-	internal static unsafe void FreeSlotArray(Block24A* s)
+	internal static unsafe void FreeSlotArray(SlotArray* s)
 	{
 		long* pointers = (long*)s;
 		if (pointers[0] == 0L)
@@ -1436,7 +1436,7 @@ internal partial class Module1
 	/// <summary>
 	/// Points 16 bytes past the node, where the stored key sits in the node layout.
 	/// </summary>
-	internal static unsafe ulong* ComputeJbEnd(jb* s)
+	internal static unsafe ulong* KeyPointerJb(jb* s)
 	{
 		return (ulong*)(*(long*)s + 16L);
 	}
@@ -1493,7 +1493,7 @@ internal partial class Module1
 		return s;
 	}
 
-	internal static unsafe SolretorHsaMwRpcClient.RpcConnection* ReadRpcConnection(HandleBlock8A* s)
+	internal static unsafe SolretorHsaMwRpcClient.RpcConnection* ReadRpcConnection(RpcConnectionHolder* s)
 	{
 		return (SolretorHsaMwRpcClient.RpcConnection*)*(long*)s;
 	}
@@ -1522,7 +1522,7 @@ internal partial class Module1
 	{
 	}
 
-	internal static unsafe void NoOpJl(Block24A* s, je* _First, je* _Last)
+	internal static unsafe void NoOpSlotArray(SlotArray* s, je* _First, je* _Last)
 	{
 	}
 
@@ -1538,7 +1538,7 @@ internal partial class Module1
 		return *(long*)s == *(long*)_Right;
 	}
 
-	internal static unsafe ulong* ComputeJeEnd(je* s)
+	internal static unsafe ulong* KeyPointerJe(je* s)
 	{
 		return (ulong*)(*(long*)s + 16L);
 	}
@@ -1662,12 +1662,12 @@ internal partial class Module1
 	/// Slots are 8 bytes apart from the base pointer stored first in the block. Example: position 3
 	/// is base + 24. No bounds check is made.
 	/// </summary>
-	internal static unsafe je* ElementAt(Block24A* s, ulong _Pos)
+	internal static unsafe je* ElementAt(SlotArray* s, ulong _Pos)
 	{
 		return (je*)((long)(_Pos * 8UL) + *(long*)s);
 	}
 
-	internal static unsafe ulong MaxJlSize(Block24A* s)
+	internal static unsafe ulong MaxSlotArraySize(SlotArray* s)
 	{
 		return 2305843009213693951UL;
 	}
@@ -1745,7 +1745,7 @@ internal partial class Module1
 		return (jw*)s;
 	}
 
-	internal static unsafe void MoveJlRange(Block24A* s, je* _First, je* _Last, je* _Dest)
+	internal static unsafe void MoveSlotArrayRange(SlotArray* s, je* _First, je* _Last, je* _Dest)
 	{
 		MoveJeRangeToDest(_First, _Last, _Dest, (jw*)s);
 	}
@@ -1797,12 +1797,12 @@ internal partial class Module1
 		return (jw*)s;
 	}
 
-	internal static unsafe void MoveJlRangeAlt(Block24A* s, je* _First, je* _Last, je* _Dest, dh __unnamed003)
+	internal static unsafe void MoveSlotArrayRangeAlt(SlotArray* s, je* _First, je* _Last, je* _Dest, dh __unnamed003)
 	{
 		MoveJeRangeToDest(_First, _Last, _Dest, (jw*)s);
 	}
 
-	internal static unsafe RecordBlock16C* InitKk(jj* s, RecordBlock16C* t, ulong* _Val)
+	internal static unsafe FindLastResult* FindLast(jj* s, FindLastResult* t, ulong* _Val)
 	{
 		_Not_a_node_tag p1 = default(_Not_a_node_tag);
 		FindLastNode(s, t, _Val, p1);
@@ -1814,18 +1814,18 @@ internal partial class Module1
 	/// key, and fills the result with the node to insert before and the node found (null when
 	/// none, and the list end is then the place to insert).
 	/// </summary>
-	internal static unsafe void FindLastNode(jj* s, RecordBlock16C* t, ulong* _Keyval, _Not_a_node_tag __unnamed003)
+	internal static unsafe void FindLastNode(jj* s, FindLastResult* t, ulong* _Keyval, _Not_a_node_tag __unnamed003)
 	{
 		jx* head = *(jx**)((byte*)s + 8);
 		jx* node = ((jx**)head)[1];
-		while (node != head && *ComputeJbEnd((jb*)&node) != *_Keyval)
+		while (node != head && *KeyPointerJb((jb*)&node) != *_Keyval)
 			node = ((jx**)node)[1];
 		jx** result = (jx**)t;
 		result[0] = node != head ? *(jx**)node : head;
 		result[1] = node != head ? node : null;
 	}
 
-	internal static unsafe HandleBlock8A* AssignRpcConnection(HandleBlock8A* s, SolretorHsaMwRpcClient.RpcConnection* _Ptr)
+	internal static unsafe RpcConnectionHolder* AssignRpcConnection(RpcConnectionHolder* s, SolretorHsaMwRpcClient.RpcConnection* _Ptr)
 	{
 		*(long*)s = (long)_Ptr;
 		return s;
@@ -2468,7 +2468,7 @@ internal partial class Module1
 	[SecuritySafeCritical]
 	internal static unsafe void LoadDefaultDomain(CrtImplementationDetails.LanguageSupport* s)
 	{
-		SetErrorMessage((Block8*)s, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+		SetErrorMessage((HandleHolder*)s, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
 		InitializeDefaultDomain();
 	}
 
@@ -2476,7 +2476,7 @@ internal partial class Module1
 	[SecurityCritical]
 	internal static unsafe void RegisterForUnload(CrtImplementationDetails.LanguageSupport* s)
 	{
-		SetErrorMessage((Block8*)s, "The C++ module failed to load during registration for the unload events.\n");
+		SetErrorMessage((HandleHolder*)s, "The C++ module failed to load during registration for the unload events.\n");
 		RegisterUninitializer(new EventHandler(OnModuleUnload));
 	}
 
@@ -2552,14 +2552,14 @@ internal partial class Module1
 	[SecurityCritical]
 	internal static unsafe CrtImplementationDetails.LanguageSupport* CreateHandleHolder(CrtImplementationDetails.LanguageSupport* s)
 	{
-		AllocateHandleHolder((Block8*)s);
+		AllocateHandleHolder((HandleHolder*)s);
 		return s;
 	}
 
 	[SecurityCritical]
 	internal static unsafe void DisposeHandleHolder(CrtImplementationDetails.LanguageSupport* s)
 	{
-		FreeHandleHolder((Block8*)s);
+		FreeHandleHolder((HandleHolder*)s);
 	}
 
 	/// <summary>
@@ -2577,7 +2577,7 @@ internal partial class Module1
 		{
 			// A default message is set first, so any failure without a more specific message still
 			// reports something meaningful.
-			SetErrorMessage((Block8*)s, "The C++ module failed to load.\n");
+			SetErrorMessage((HandleHolder*)s, "The C++ module failed to load.\n");
 			RuntimeHelpers.PrepareConstrainedRegions();
 			try
 			{
@@ -2593,13 +2593,13 @@ internal partial class Module1
 		{
 			if (flag)
 				HandleUnloadFailure(s, ex);
-			ThrowModuleLoadExceptionWithInner(ReadErrorMessage((Block8*)s), ex);
+			ThrowModuleLoadExceptionWithInner(ReadErrorMessage((HandleHolder*)s), ex);
 		}
 		catch
 		{
 			if (flag)
 				HandleUnloadFailure(s, null);
-			ThrowModuleLoadExceptionWithInner(ReadErrorMessage((Block8*)s), null);
+			ThrowModuleLoadExceptionWithInner(ReadErrorMessage((HandleHolder*)s), null);
 		}
 	}
 
@@ -2608,14 +2608,14 @@ internal partial class Module1
 	/// AllocateHandleHolder.
 	/// </summary>
 	[SecuritySafeCritical]
-	internal static unsafe string ReadErrorMessage(Block8* s)
+	internal static unsafe string ReadErrorMessage(HandleHolder* s)
 	{
 		return (string)GCHandle.FromIntPtr(new IntPtr(*(long*)s)).Target;
 	}
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static unsafe Block8* SetErrorMessage(Block8* s, string value)
+	internal static unsafe HandleHolder* SetErrorMessage(HandleHolder* s, string value)
 	{
 		GCHandle gcHandle = GCHandle.FromIntPtr(new IntPtr(*(long*)s));
 		gcHandle.Target = value;
@@ -2627,7 +2627,7 @@ internal partial class Module1
 	/// </summary>
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal static unsafe void FreeHandleHolder(Block8* s)
+	internal static unsafe void FreeHandleHolder(HandleHolder* s)
 	{
 		GCHandle.FromIntPtr(new IntPtr(*(long*)s)).Free();
 		*(long*)s = 0L;
@@ -2638,7 +2638,7 @@ internal partial class Module1
 	/// </summary>
 	[DebuggerStepThrough]
 	[SecuritySafeCritical]
-	internal static unsafe Block8* AllocateHandleHolder(Block8* s)
+	internal static unsafe HandleHolder* AllocateHandleHolder(HandleHolder* s)
 	{
 		*(long*)s = (long)GCHandle.ToIntPtr(GCHandle.Alloc(null));
 		return s;

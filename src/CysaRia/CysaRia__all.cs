@@ -1142,21 +1142,21 @@ internal struct _TP_CALLBACK_ENVIRON_V3
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Sequential, Size = 8)]
-internal struct HandleBlock8A
+internal struct RpcConnectionHolder
 {
     private long value;
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Sequential, Size = 8)]
-internal struct HandleBlock8B
+internal struct FacetHolder
 {
     private long value;
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Sequential, Size = 8)]
-internal struct Block8
+internal struct HandleHolder
 {
     private long value;
 }
@@ -1275,7 +1275,7 @@ internal struct jq
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal struct RecordBlock16C
+internal struct FindLastResult
 {
     private long value;
 }
@@ -1296,7 +1296,7 @@ internal struct __std_exception_data
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Sequential, Size = 24)]
-internal struct Block24A
+internal struct SlotArray
 {
     private long value;
 }
