@@ -773,8 +773,7 @@ internal partial class Module1
 
 	internal static long MaxLongValue()
 	{
-		long num = long.MaxValue;
-		return num;
+		return long.MaxValue;
 	}
 
 	internal static unsafe sbyte* MoveBytes(sbyte* _First1, sbyte* _First2, ulong _Count)
@@ -798,8 +797,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe sbyte MetaToByte(int* _Meta)
 	{
-		sbyte b = (sbyte)*_Meta;
-		return b;
+		return (sbyte)*_Meta;
 	}
 
 	/// <summary>
@@ -808,8 +806,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe int ByteValue(sbyte* _Ch)
 	{
-		int num = (int)(byte)*_Ch;
-		return num;
+		return (byte)*_Ch;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -824,19 +821,13 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe int NormalizeMeta(int* _Meta)
 	{
-		int num1 = *_Meta;
-		int num2;
-		if (num1 == -1)
-			num2 = 0;
-		else
-			num2 = num1;
-		return num2;
+		int num = *_Meta;
+		return num == -1 ? 0 : num;
 	}
 
 	internal static int EofMeta()
 	{
-		int num = -1;
-		return num;
+		return -1;
 	}
 
 	internal static unsafe void ClearContainerBase0(_Container_base0* s)
@@ -987,8 +978,7 @@ internal partial class Module1
 
 	internal static ushort MaxUShortValue()
 	{
-		ushort num = ushort.MaxValue;
-		return num;
+		return ushort.MaxValue;
 	}
 
 	/// <summary>
@@ -997,8 +987,7 @@ internal partial class Module1
 	internal static unsafe ushort MetaToUShort(ushort* _Meta)
 	{
 		ushort val = *_Meta;
-		ushort t = val == ushort.MaxValue ? (ushort)0 : val;
-		return t;
+		return val == ushort.MaxValue ? (ushort)0 : val;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -1009,15 +998,13 @@ internal partial class Module1
 
 	internal static unsafe ushort CharToUShort(char* _Ch)
 	{
-		ushort num = *(ushort*)_Ch;
-		return num;
+		return *(ushort*)_Ch;
 	}
 
 	[return: MarshalAs(UnmanagedType.U2)]
 	internal static unsafe char UShortToChar(ushort* _Meta)
 	{
-		char ch = (char)*_Meta;
-		return ch;
+		return (char)*_Meta;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -1108,16 +1095,14 @@ internal partial class Module1
 			num2 = num1;
 		else
 			num2 = 4;
-		int num3 = num2;
-		int num4 = num3;
+		int num4 = num2;
 		if ((_Mode & 2) == 0)
 			num4 |= 2;
 		if ((_Mode & 8) != 0)
 			num4 |= 8;
 		if ((_Mode & 4) != 0)
 			num4 |= 16;
-		int num5 = num4;
-		return num5;
+		return num4;
 	}
 
 	internal static unsafe fy* ReturnFyAlt(fy* s)
