@@ -949,8 +949,8 @@ internal partial class Module1
 		void* block;
 		if (9223372036854775807UL < _Count)
 			num = ulong.MaxValue;
-		// Blocks of 4096 bytes or more go through AllocateLargeBlock and smaller ones through plain new; a zero
-		// size yields null with no allocation.
+		// Blocks of 4096 bytes or more go through AllocateLargeBlock and smaller ones through
+		// plain new; a zero size yields null with no allocation.
 		if (num >= 4096UL)
 			block = AllocateLargeBlock(num);
 		else if (num != 0UL)
